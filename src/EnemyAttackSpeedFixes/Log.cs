@@ -1,0 +1,36 @@
+/*
+ * Static wrapper around the plugin's BepInEx log source. Init must run before any other method,
+ * because each of them uses the stored source.
+ */
+using BepInEx.Logging;
+
+namespace EnemyAttackSpeedFixes;
+
+internal static class Log
+{
+    private static ManualLogSource _logSource;
+
+    internal static void Init(ManualLogSource logSource)
+    {
+        _logSource = logSource;
+    }
+
+    /// <summary>
+    /// Accepts data and ignores it, so debug messages never reach the log.
+    /// </summary>
+    internal static void Debug(object data)
+    {
+    }
+    internal static void Error(object data)
+        => _logSource.LogError(data);
+    internal static void Fatal(object data)
+        => _logSource.LogFatal(data);
+    internal static void Info(object data)
+        => _logSource.LogInfo(data);
+    internal static void Message(object data)
+        => _logSource.LogMessage(data);
+    internal static void Warning(object data)
+    {
+        _logSource.LogWarning(data);
+    }
+}
