@@ -64,7 +64,7 @@ internal static class HookPatcher
     /// </summary>
     private static void Run(Type detourType, MethodBase original, object instance, object[] args)
     {
-        foreach (MonoDetourHook hook in _hooks[original].Where(h => h.DetourType == detourType).ToList())
+        foreach (MonoDetourHook hook in _hooks[original].Where(h => h.DetourType == detourType))
         {
             object[] hookArgs = [instance, .. args];
             hook.Hook!.DynamicInvoke(hookArgs);
@@ -74,8 +74,8 @@ internal static class HookPatcher
 
     private static IEnumerable<CodeInstruction> Transpiler(IEnumerable<CodeInstruction> instructions, ILGenerator generator, MethodBase original)
     {
-        var info = new ILManipulationInfo(original, instructions);
-        foreach (MonoDetourHook hook in _hooks[original].Where(h => h.Manipulator != null).ToList())
+        var info = new ILManipulationInfo(instructions);
+        foreach (MonoDetourHook hook in _hooks[original].Where(h => h.Manipulator != null))
             hook.Manipulator!(info);
         return info.ToCodeInstructions(generator);
     }

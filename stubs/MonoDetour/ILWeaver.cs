@@ -28,15 +28,12 @@ public class ILManipulationInfo
 
     private readonly Dictionary<Instruction, List<ExceptionBlock>> _blocks = [];
 
-    internal MethodBase Original { get; }
     internal List<Instruction> Instructions { get; } = [];
 
-    internal ILManipulationInfo(MethodBase original, IEnumerable<CodeInstruction> instructions)
+    internal ILManipulationInfo(IEnumerable<CodeInstruction> instructions)
     {
-        Original = original;
-        List<CodeInstruction> code = instructions.ToList();
         var targets = new Dictionary<Label, Instruction>();
-        foreach (CodeInstruction ci in code)
+        foreach (CodeInstruction ci in instructions)
         {
             Instruction instruction = NewInstruction(ToCecil(ci.opcode), ci.operand);
             ci.labels.ForEach(label => targets[label] = instruction);
@@ -49,8 +46,7 @@ public class ILManipulationInfo
             {
                 Label label => targets[label],
                 Label[] labels => labels.Select(label => targets[label]).ToArray(),
-                object operand => operand,
-                null => null,
+                _ => instruction.Operand,
             };
         }
     }
@@ -73,8 +69,7 @@ public class ILManipulationInfo
             {
                 Instruction target => LabelOf(target),
                 Instruction[] targets => targets.Select(LabelOf).ToArray(),
-                object other => other,
-                null => null,
+                _ => instruction.Operand,
             };
             return new CodeInstruction(opCode, operand) { blocks = _blocks.GetValueOrDefault(instruction, []) };
         }).ToList();

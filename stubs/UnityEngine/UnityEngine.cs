@@ -27,7 +27,6 @@ public struct Vector3(float x, float y, float z)
 
 public struct Ray
 {
-    public Vector3 origin, direction;
 }
 
 public static class Time
