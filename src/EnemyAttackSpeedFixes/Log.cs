@@ -15,12 +15,8 @@ internal static class Log
         _logSource = logSource;
     }
 
-    /// <summary>
-    /// Accepts data and ignores it, so debug messages never reach the log.
-    /// </summary>
     internal static void Debug(object data)
-    {
-    }
+        => _logSource.LogDebug(data);
     internal static void Error(object data)
         => _logSource.LogError(data);
     internal static void Fatal(object data)

@@ -11,6 +11,7 @@ public class ManualLogSource(string sourceName)
 
     public void LogError(object data) => Log("Error", data);
     public void LogFatal(object data) => Log("Fatal", data);
+    public void LogDebug(object data) => Log("Debug", data);
     public void LogInfo(object data) => Log("Info", data);
     public void LogMessage(object data) => Log("Message", data);
     public void LogWarning(object data) => Log("Warning", data);
