@@ -31,11 +31,9 @@ namespace Mdh.EntityStates.BrotherMonster.WeaponSlam
             // The cast of -1 sets every BindingFlags bit, so public, non-public, static and
             // instance methods are all searched. The empty type array selects the overload that
             // takes no parameters.
-            MethodInfo? m = typeof(global::EntityStates.BrotherMonster.WeaponSlam).GetMethod("OnExit", (BindingFlags)(-1), null, [], null);
-
             // If the lookup finds nothing, this throws instead of returning null. A missing OnExit
             // therefore fails when a hook is created, not later.
-            return m is null ? throw new MissingMethodException(@"EntityStates.BrotherMonster.WeaponSlam", "OnExit") : m;
+            return typeof(global::EntityStates.BrotherMonster.WeaponSlam).GetMethod("OnExit", (BindingFlags)(-1), null, [], null) ?? throw new MissingMethodException("EntityStates.BrotherMonster.WeaponSlam", "OnExit");
         }
     }
 }
